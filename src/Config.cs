@@ -295,14 +295,13 @@ namespace ExtRen
         {
             try
             {
-                // The prefix being searched for and added includes a trailing space.
-                if (lkMay.Text.ToLower().IndexOf("mailto: ") >= 0)
+                if (lkMay.Text.ToLower().IndexOf("mailto:") >= 0)
                 {
                     Process.Start(lkMay.Text);
                 }
                 else
                 {
-                    Process.Start("mailto: " + lkMay.Text);
+                    Process.Start("mailto:" + lkMay.Text);
                 }
             }
             catch (Exception except)
@@ -455,8 +454,8 @@ namespace ExtRen
                 ctxMenuStripPerc.Items.RemoveAt(6);
             }
             System.Windows.Forms.ToolStripSeparator item5 = new System.Windows.Forms.ToolStripSeparator();
-            // The separator is added only when the grid holds more than one row.
-            if (dgvVars.Rows.Count > 1)
+            // The separator is added whenever the grid holds a variable.
+            if (dgvVars.Rows.Count > 0)
             {
                 ctxMenuStripPerc.Items.Add(item5);
             }

@@ -106,8 +106,8 @@ namespace ExtRen
 
                 XmlElement newElementVariables = xmlDoc.CreateElement("Variables");
                 if (newElementVariables == null) return xmlDoc.DocumentElement.OuterXml;
-                // The counter is never incremented, so every variable is written as Var_1; loading
-                // still works because LoadXmlVariables matches any name containing VAR_.
+                // Variables are numbered Var_1, Var_2, ...; LoadXmlVariables matches any name
+                // containing VAR_.
                 int i = 1;
                 foreach (VariableInfo vi in variables)
                 {
@@ -117,6 +117,7 @@ namespace ExtRen
                     AppendAttribute(xmlDoc, newVariable, "EndDelimiter", vi.EndDelimiter);
                     AppendAttribute(xmlDoc, newVariable, "Search", ((int)vi.SearchVar).ToString());
                     newElementVariables.AppendChild(newVariable);
+                    i++;
                 }
 
                 // Children are attached only after all three are built, so a failure part way

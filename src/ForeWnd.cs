@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace ExtRen
 {
     /// <summary>
-    /// The foreground (active) window, as the owner of message boxes; read in managed code so it
-    /// works wherever Windows Forms runs.
+    /// The foreground window, as the owner of message boxes: the active form, or else the form
+    /// this program opened last (no form is active where no window manager runs). Read in managed
+    /// code so it works wherever Windows Forms runs.
     /// </summary>
     public class ForeWnd : IWin32Window
     {
@@ -13,8 +14,12 @@ namespace ExtRen
         {
             get
             {
-                Form active = Form.ActiveForm;
-                return active != null ? active.Handle : IntPtr.Zero;
+                Form form = Form.ActiveForm;
+                if (form == null && Application.OpenForms.Count > 0)
+                {
+                    form = Application.OpenForms[Application.OpenForms.Count - 1];
+                }
+                return form != null ? form.Handle : IntPtr.Zero;
             }
         }
     }

@@ -32,8 +32,18 @@ namespace ExtRen.Tests
         public static void Reset()
         {
             Program.printerAlt = Printer;
+            Directory.CreateDirectory(new ConfigParams().profilesFolder);
             File.Delete(ProfileXml);
             new ConfigParams().WritePoss();
+        }
+
+        /// <summary>
+        /// Saves a profile file whose root holds inner.
+        /// </summary>
+        public static void WriteProfile(string inner)
+        {
+            Reset();
+            File.WriteAllText(ProfileXml, "<ExtRen>" + inner + "</ExtRen>");
         }
 
         /// <summary>
