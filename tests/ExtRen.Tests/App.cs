@@ -88,7 +88,7 @@ namespace ExtRen.Tests
         {
             Control control = Get<Control>(form, name);
             Get<TabControl>(form, "tabc").SelectedTab = TabOf(control);
-            if (control is ButtonBase) ((dynamic)control).PerformClick();
+            ((dynamic)control).PerformClick();
         }
 
         static TabPage TabOf(Control control)
