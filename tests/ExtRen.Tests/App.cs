@@ -32,9 +32,10 @@ namespace ExtRen.Tests
         public static void Reset()
         {
             Program.printerAlt = Printer;
-            Directory.CreateDirectory(new ConfigParams().profilesFolder);
+            ConfigParams config = new ConfigParams();
+            Directory.CreateDirectory(config.profilesFolder);
             File.Delete(ProfileXml);
-            new ConfigParams().WritePoss();
+            config.WritePoss();
         }
 
         /// <summary>
