@@ -111,7 +111,13 @@ namespace ExtRen
             if (this.tbRemoveChar.Text.Length > 0)
                 config.removeChar = this.tbRemoveChar.Text[0];
 
-            config.SaveXml();
+            // A failed save shows its message and returns null: nothing was saved.
+            try { config.SaveXml(); }
+            catch (Exception except)
+            {
+                MessageBox.Show(new ForeWnd(), except.Message, Properties.Resources.pluginTitle);
+                return null;
+            }
             config.WritePoss();
 
             return config;
@@ -120,10 +126,9 @@ namespace ExtRen
         private void buttonOk_Click(object sender, EventArgs e)
         {
             // Settings are persisted only through OK or the email button. Cancel and the window
-            // close button discard changes.
-            SaveConfig();
-
-            Close();
+            // close button discard changes. A failed save keeps the dialog open.
+            if (SaveConfig() != null)
+                Close();
         }
 
         /// <summary>
@@ -205,7 +210,7 @@ namespace ExtRen
 
                 }
                 // A saved index beyond the loaded languages leaves the combo unselected. The value
-                // -1 selects index 1 instead.
+                // -1 selects index 1 instead, or index 0 when only one language is loaded.
                 if (cbLang.Items.Count > 0 && efpConfig.language < cbLang.Items.Count)
                 {
                     if (efpConfig.language != -1)
@@ -214,7 +219,7 @@ namespace ExtRen
                     }
                     else
                     {
-                        cbLang.SelectedIndex = 1;
+                        cbLang.SelectedIndex = Math.Min(1, cbLang.Items.Count - 1);
                     }
                 }
             }
@@ -231,8 +236,8 @@ namespace ExtRen
         {
             // The gradient runs from white at the top left to the form's BackColor at the bottom
             // right, across the whole client area.
-            Brush custBrush = new LinearGradientBrush(this.ClientRectangle, Color.White, this.BackColor, LinearGradientMode.ForwardDiagonal);
-            e.Graphics.FillRectangle(custBrush, ClientRectangle);
+            using (Brush custBrush = new LinearGradientBrush(this.ClientRectangle, Color.White, this.BackColor, LinearGradientMode.ForwardDiagonal))
+                e.Graphics.FillRectangle(custBrush, ClientRectangle);
         }
 
         private string GetGalviVel()
@@ -542,6 +547,8 @@ namespace ExtRen
             // Settings are saved first, so the launched email tool reads the current state through
             // the temporary XML and the stored configuration.
             ConfigParams config = SaveConfig();
+            if (config == null)
+                return;
             string sTempFACfg = Program.CreateTempXml(config);
             string file = Program.GetEMailPath();
             string arg = Program.GetEMailArguments(true, this.Handle, new System.Collections.Generic.List<string>(), sTempFACfg, config.profilesFolder);

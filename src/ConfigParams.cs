@@ -152,21 +152,16 @@ namespace ExtRen
             }
 
             /// <summary>
-            /// Failures to create the folder or write the file are ignored, so a save can silently
-            /// leave the previous profile in place.
+            /// Failures to create the folder or write the file are thrown to the caller, so a
+            /// failed save is not taken for a saved profile.
             /// </summary>
             public void SaveXml()
             {
                 String xmlPath = profilesFolder + "\\" + Resources.pluginTitle + ".xml";
-                try { Directory.CreateDirectory(profilesFolder); } catch { }
-                try
-                {
-                    String xmlString;
-                    xmlString = GetXML();
-                    try { File.WriteAllText(xmlPath, xmlString); }
-                    catch { }
-                }
-                catch { }
+                Directory.CreateDirectory(profilesFolder);
+                String xmlString;
+                xmlString = GetXML();
+                File.WriteAllText(xmlPath, xmlString);
             }
 
             /// <summary>

@@ -55,10 +55,12 @@ namespace ExtRen.Tests
         {
             CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
             Exception failure = null;
+            bool ran = false;
             EventHandler idle = null;
             idle = delegate
             {
                 Application.Idle -= idle;
+                ran = true;
                 Config form = Application.OpenForms.OfType<Config>().First();
                 try { job(form); }
                 catch (Exception e) { failure = e; }
@@ -75,6 +77,7 @@ namespace ExtRen.Tests
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(ran, "The dialog was not shown.");
         }
 
         public static T Get<T>(Config form, string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -53,6 +54,14 @@ namespace ExtRen.Tests
                 Assert.Equal("ExtRen", App.Get<Label>(form, "lAppNameV").Text);
                 Assert.Equal("v. 1.0.0", App.Get<Label>(form, "LAppVers").Text);
             });
+
+            // A saved -1 selects the second language, or the only one when one is loaded.
+            App.WriteProfile("<Settings Language=\"-1\" />");
+            App.Run(form => Assert.Equal("Deutsch", App.Get<ComboBox>(form, "cbLang").Text));
+            List<Language> shipped = Program.languages;
+            Program.languages = new List<Language> { shipped[0] };
+            try { App.Run(form => Assert.Equal("English", App.Get<ComboBox>(form, "cbLang").Text)); }
+            finally { Program.languages = shipped; }
         }
 
         [Fact]
@@ -98,6 +107,19 @@ namespace ExtRen.Tests
             Assert.Equal(profile, File.ReadAllText(App.ProfileXml));
             saved.ReadReg();
             Assert.Equal(new[] { 25, 35 }, new[] { saved.posX, saved.posY });
+
+            // A profile that can't be written says why and keeps the dialog open.
+            File.Delete(App.ProfileXml);
+            Directory.CreateDirectory(App.ProfileXml);
+            try
+            {
+                App.Run(form =>
+                {
+                    Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "buttonOk")));
+                    Assert.False(form.IsDisposed);
+                });
+            }
+            finally { Directory.Delete(App.ProfileXml); }
         }
 
         [Fact]

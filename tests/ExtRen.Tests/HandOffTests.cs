@@ -24,6 +24,12 @@ namespace ExtRen.Tests
                 string output = App.Output(() => Assert.Null(App.Modal(() => App.Click(form, "btEmail"))), "Profiles: " + profiles);
                 Assert.Contains("Mode: configure\nOwner: " + form.Handle + "\nNameRule: MAIL_%DATE%\nEnableEmail: 1\nProfiles: " + profiles + "\n", output);
             });
+
+            // A profile that can't be written says why, and the tool is not started.
+            App.Reset();
+            Directory.CreateDirectory(App.ProfileXml);
+            try { App.Run(form => Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "btEmail")))); }
+            finally { Directory.Delete(App.ProfileXml); }
         }
 
         [Fact]
