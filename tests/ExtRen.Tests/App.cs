@@ -48,6 +48,18 @@ namespace ExtRen.Tests
         }
 
         /// <summary>
+        /// Runs job from a first start, with a folder where the profile file goes, so that saving
+        /// the profile fails.
+        /// </summary>
+        public static void WithUnwritableProfile(Action job)
+        {
+            Reset();
+            Directory.CreateDirectory(ProfileXml);
+            try { job(); }
+            finally { Directory.Delete(ProfileXml); }
+        }
+
+        /// <summary>
         /// Runs the program with the test printer; job gets the dialog once it is shown, and the
         /// dialog is closed after it unless job closed it.
         /// </summary>

@@ -109,17 +109,11 @@ namespace ExtRen.Tests
             Assert.Equal(new[] { 25, 35 }, new[] { saved.posX, saved.posY });
 
             // A profile that can't be written says why and keeps the dialog open.
-            File.Delete(App.ProfileXml);
-            Directory.CreateDirectory(App.ProfileXml);
-            try
+            App.WithUnwritableProfile(() => App.Run(form =>
             {
-                App.Run(form =>
-                {
-                    Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "buttonOk")));
-                    Assert.False(form.IsDisposed);
-                });
-            }
-            finally { Directory.Delete(App.ProfileXml); }
+                Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "buttonOk")));
+                Assert.False(form.IsDisposed);
+            }));
         }
 
         [Fact]

@@ -26,10 +26,7 @@ namespace ExtRen.Tests
             });
 
             // A profile that can't be written says why, and the tool is not started.
-            App.Reset();
-            Directory.CreateDirectory(App.ProfileXml);
-            try { App.Run(form => Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "btEmail")))); }
-            finally { Directory.Delete(App.ProfileXml); }
+            App.WithUnwritableProfile(() => App.Run(form => Assert.Contains(Resources.pluginTitle + ".xml", App.Modal(() => App.Click(form, "btEmail")))));
         }
 
         [Fact]
