@@ -176,16 +176,16 @@ namespace ExtRen
                 rbFile2.Checked = true;
             }
             this.udAutonumber.Value = efpConfig.autonumber;
-            this.cbDeleteFile.Checked = efpConfig.deleteFile == 1 ? true : false;
-            cbRemoveChar.Checked = efpConfig.bRemoveChar == 1 ? true : false;
+            this.cbDeleteFile.Checked = efpConfig.deleteFile == 1;
+            cbRemoveChar.Checked = efpConfig.bRemoveChar == 1;
             tbRemoveChar.Text = efpConfig.removeChar.ToString();
             // The enabled state is set here because setting Checked in code before this point is
             // the only sync at load time.
             tbRemoveChar.Enabled = cbRemoveChar.Checked;
             // Both radio buttons are set explicitly. Their CheckedChanged handlers switch which of
             // the email and rename group boxes is visible.
-            rbEmailFiles.Checked = efpConfig.enableEmail == 1 ? true : false;
-            rbRenameFiles.Checked = efpConfig.enableEmail == 1 ? false : true;
+            rbEmailFiles.Checked = efpConfig.enableEmail == 1;
+            rbRenameFiles.Checked = efpConfig.enableEmail != 1;
 
             foreach (VariableInfo info in efpConfig.variables)
             {
@@ -195,7 +195,7 @@ namespace ExtRen
                 row.Cells[0].Value = info.Name;
                 row.Cells[1].Value = info.StartDelimiter;
                 row.Cells[2].Value = info.EndDelimiter;
-                row.Cells[3].Value = row.Cells[3].Value = GetSearchName(info.SearchVar);
+                row.Cells[3].Value = GetSearchName(info.SearchVar);
                 // The Tag holds the VariableInfo object. Edits, lookups and the variable menu read
                 // the Tag, not the cell text.
                 row.Tag = info;
@@ -206,8 +206,7 @@ namespace ExtRen
             {
                 foreach (Language lang in Program.languages)
                 {
-                    int i = cbLang.Items.Add(lang);
-
+                    cbLang.Items.Add(lang);
                 }
                 // A saved index beyond the loaded languages leaves the combo unselected. The value
                 // -1 selects index 1 instead, or index 0 when only one language is loaded.
@@ -240,7 +239,7 @@ namespace ExtRen
                 e.Graphics.FillRectangle(custBrush, ClientRectangle);
         }
 
-        private string GetGalviVel()
+        private string GetMayDir()
         {
             string sMayDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
             sMayDir.TrimEnd(new char[] { '\\' });
@@ -385,9 +384,8 @@ namespace ExtRen
 
             // Matching ignores case, and -1 means the name is new. Otherwise the existing row is
             // updated in place, so no two rows share a name that differs only in case.
-            int null_pos = GetVariableLine(this.tbVarName.Text)
-                ;
-            if (null_pos == -1)
+            int varLine = GetVariableLine(this.tbVarName.Text);
+            if (varLine == -1)
             {
                 VariableInfo info = new VariableInfo();
                 // New names are stored upper-case. For example, "inv" becomes "INV".
@@ -407,7 +405,7 @@ namespace ExtRen
             }
             else
             {
-                DataGridViewRow row = dgvVars.Rows[null_pos];
+                DataGridViewRow row = dgvVars.Rows[varLine];
                 VariableInfo info = (VariableInfo)row.Tag;
                 // An updated row takes the name exactly as typed, so its case can change from what
                 // was stored.
@@ -458,11 +456,11 @@ namespace ExtRen
             {
                 ctxMenuStripPerc.Items.RemoveAt(6);
             }
-            System.Windows.Forms.ToolStripSeparator item5 = new System.Windows.Forms.ToolStripSeparator();
+            System.Windows.Forms.ToolStripSeparator separator = new System.Windows.Forms.ToolStripSeparator();
             // The separator is added whenever the grid holds a variable.
             if (dgvVars.Rows.Count > 0)
             {
-                ctxMenuStripPerc.Items.Add(item5);
+                ctxMenuStripPerc.Items.Add(separator);
             }
             foreach (DataGridViewRow row in dgvVars.Rows)
             {
@@ -549,9 +547,9 @@ namespace ExtRen
             ConfigParams config = SaveConfig();
             if (config == null)
                 return;
-            string sTempFACfg = Program.CreateTempXml(config);
+            string tempXml = Program.CreateTempXml(config);
             string file = Program.GetEMailPath();
-            string arg = Program.GetEMailArguments(true, this.Handle, new System.Collections.Generic.List<string>(), sTempFACfg, config.profilesFolder);
+            string arg = Program.GetEMailArguments(true, this.Handle, new List<string>(), tempXml, config.profilesFolder);
             ProcessStartInfo psi = new ProcessStartInfo(file, arg);
             // Without the shell, the path must point at an executable. A launch failure shows the
             // exception message.
