@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
-using ExtRen;
 using ExtRen.Properties;
 
 namespace ExtRen
@@ -216,7 +215,7 @@ namespace ExtRen
                 }
                 // Only the value 1 means replace; any other number, such as 0 or 2, turns
                 // replacement off.
-                replaceDestination = ((id == 1 ? 1 : 0)==1);
+                replaceDestination = id == 1;
 
                 value = "1"; id = 1;
                 if (elem.Attributes["AutonumberDestination"] != null)
@@ -288,8 +287,8 @@ namespace ExtRen
                             vi.EndDelimiter = elemVar.Attributes["EndDelimiter"].Value;
                         }
 
-                        String value = ((int)1).ToString();
-                        int id = 1;
+                        String value = "1";
+                        int id = (int)SearchVariable.FirstPage;
                         if (elemVar.Attributes["Search"] != null)
                         {
                             value = elemVar.Attributes["Search"].Value;
@@ -355,8 +354,7 @@ namespace ExtRen
                 catch (Exception) { return false; }
 
                 XmlElement xmlNodo = xmlDoc.DocumentElement;
-                bool ret = LoadXml(xmlNodo);
-                return ret;
+                return LoadXml(xmlNodo);
             }
             public void ReadReg()
             {
@@ -369,8 +367,8 @@ namespace ExtRen
                             // The cast expects the values to be REG_DWORD as WritePoss stores
                             // them; any other type throws and is swallowed, leaving posX and posY
                             // as they were.
-                            posX = (int)rKey.GetValue("pos X", (int)0);
-                            posY = (int)rKey.GetValue("pos Y", (int)0);
+                            posX = (int)rKey.GetValue("pos X", 0);
+                            posY = (int)rKey.GetValue("pos Y", 0);
                             rKey.Close();
                         }
                         else
