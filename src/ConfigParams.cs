@@ -158,9 +158,7 @@ namespace ExtRen
             {
                 String xmlPath = profilesFolder + "\\" + Resources.pluginTitle + ".xml";
                 Directory.CreateDirectory(profilesFolder);
-                String xmlString;
-                xmlString = GetXML();
-                File.WriteAllText(xmlPath, xmlString);
+                File.WriteAllText(xmlPath, GetXML());
             }
 
             /// <summary>
